@@ -17,7 +17,7 @@ namespace BrameZa
         /// Kept in a static field so the mutex stays referenced until Main releases it after the
         /// form closes.
         /// </summary>
-        static Mutex m;
+        static Mutex mutex;
 
         /// <summary>
         /// The main entry point for the application.
@@ -37,7 +37,7 @@ namespace BrameZa
 
             // Passing true asks for initial ownership; createdNew is false when another instance
             // already created a mutex with this name.
-            m = new Mutex(true, Application.ProductName.ToString(), out createdNew);
+            mutex = new Mutex(true, Application.ProductName.ToString(), out createdNew);
 
             if (createdNew)
             {
@@ -47,7 +47,7 @@ namespace BrameZa
 
                 // Reached only after Application.Run returns, so the mutex is held for the whole
                 // session.
-                m.ReleaseMutex();
+                mutex.ReleaseMutex();
             }
             else
             {
