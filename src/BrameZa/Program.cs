@@ -37,7 +37,7 @@ namespace BrameZa
 
             // Passing true asks for initial ownership; createdNew is false when another instance
             // already created a mutex with this name.
-            mutex = new Mutex(true, Application.ProductName.ToString(), out createdNew);
+            mutex = new Mutex(true, Application.ProductName, out createdNew);
 
             if (createdNew)
             {
