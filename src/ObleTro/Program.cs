@@ -13,13 +13,13 @@ namespace ObleTro
         /// </summary>
         public static int? GetListeningPortByProcessName(string processName)
         {
-            var dict = new Dictionary<int, string>();
+            var processNamesById = new Dictionary<int, string>();
             foreach (Process process in Process.GetProcesses())
             {
                 try
                 {
                     // Entries that throw are skipped, so their listening ports can never match.
-                    dict[process.Id] = process.ProcessName; // Can throw an exception
+                    processNamesById[process.Id] = process.ProcessName; // Can throw an exception
                 }
                 catch { }
             }
@@ -31,10 +31,10 @@ namespace ObleTro
                 {
                     string[] parts = Regex.Split(line.Trim(), @"\s+");
                     int pidVal;
-                    string dictName;
+                    string processNameOfPid;
                     // Requires state LISTENING and a PID column; the first matching line wins, and
                     // the name match ignores case.
-                    if (parts.Length >= 5 && parts[3].Equals("LISTENING", System.StringComparison.OrdinalIgnoreCase) && int.TryParse(parts[4], out pidVal) && dict.TryGetValue(pidVal, out dictName) && dictName.Equals(processName, System.StringComparison.OrdinalIgnoreCase))
+                    if (parts.Length >= 5 && parts[3].Equals("LISTENING", System.StringComparison.OrdinalIgnoreCase) && int.TryParse(parts[4], out pidVal) && processNamesById.TryGetValue(pidVal, out processNameOfPid) && processNameOfPid.Equals(processName, System.StringComparison.OrdinalIgnoreCase))
                     {
                         // The local address is the second column; text after the last colon is the
                         // port, so an IPv6 address such as [::]:8005 gives 8005.
