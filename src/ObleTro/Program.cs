@@ -27,14 +27,14 @@ namespace ObleTro
             string netstatOutput = RunNetstat();
             foreach (string line in netstatOutput.Split(new[] { '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
             {
-                if (line.TrimStart().StartsWith("TCP", System.StringComparison.OrdinalIgnoreCase))
+                if (line.TrimStart().StartsWith("TCP", StringComparison.OrdinalIgnoreCase))
                 {
                     string[] parts = Regex.Split(line.Trim(), @"\s+");
                     int pidVal;
                     string processNameOfPid;
                     // Requires state LISTENING and a PID column; the first matching line wins, and
                     // the name match ignores case.
-                    if (parts.Length >= 5 && parts[3].Equals("LISTENING", System.StringComparison.OrdinalIgnoreCase) && int.TryParse(parts[4], out pidVal) && processNamesById.TryGetValue(pidVal, out processNameOfPid) && processNameOfPid.Equals(processName, System.StringComparison.OrdinalIgnoreCase))
+                    if (parts.Length >= 5 && parts[3].Equals("LISTENING", StringComparison.OrdinalIgnoreCase) && int.TryParse(parts[4], out pidVal) && processNamesById.TryGetValue(pidVal, out processNameOfPid) && processNameOfPid.Equals(processName, StringComparison.OrdinalIgnoreCase))
                     {
                         // The local address is the second column; text after the last colon is the
                         // port, so an IPv6 address such as [::]:8005 gives 8005.
